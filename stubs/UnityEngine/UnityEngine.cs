@@ -59,7 +59,7 @@ namespace UnityEngine
         public void Rotate(float x, float y, float z) => heading += y;
         public Vector3 TransformDirection(Vector3 v)
         {
-            float sin = MathF.Sin(heading * MathF.PI / 180), cos = MathF.Cos(heading * MathF.PI / 180);
+            float angle = heading * MathF.PI / 180, sin = MathF.Sin(angle), cos = MathF.Cos(angle);
             return new Vector3(v.x * cos + v.z * sin, v.y, v.z * cos - v.x * sin);
         }
     }
