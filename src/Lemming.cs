@@ -80,13 +80,13 @@ class Lemming : MonoBehaviour
         {
             if (_angle > 0)
             {
-                _angle -= 3;
-                transform.Rotate (0, 3, 0);
+                _angle -= _rotateSpeed;
+                transform.Rotate (0, _rotateSpeed, 0);
             }
             else
             {
-                _angle += 3;
-                transform.Rotate (0, -3, 0);
+                _angle += _rotateSpeed;
+                transform.Rotate (0, -_rotateSpeed, 0);
             }
             Vector3 forward = transform.TransformDirection (Vector3.forward);
              controller.SimpleMove (forward*10);
