@@ -14,7 +14,7 @@ public class guicode : MonoBehaviour {
 		Rect number = new Rect(Screen.width-250,0,250,50);
 		GUI.Box (number,"Angels Alive : " +LavelManagersrc._lemmingsNumber.ToString() +" |  Angeles Killed: "+LavelManagersrc._deadLemmingsNumber.ToString());
 
-				Rect lowText3 = new Rect (0, Screen.height - 50, Screen.width, 50);
-                GUI.Box (lowText3, "Use the arrow keys to move your demon, use space to scare the angles of the cliff ");
+				Rect lowText = new Rect (0, Screen.height - 50, Screen.width, 50);
+                GUI.Box (lowText, "Use the arrow keys to move your demon, use space to scare the angles of the cliff ");
         }
 }
